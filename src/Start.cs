@@ -1,0 +1,8 @@
+internal static class Start
+{
+    [System.STAThread]
+    static void Main()
+    {
+        _SmallBasicProgram._Main();
+    }
+}
