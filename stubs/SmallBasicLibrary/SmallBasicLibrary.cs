@@ -99,6 +99,11 @@ namespace Microsoft.SmallBasic.Library
             }
         }
 
+        internal static bool Shown
+        {
+            get { return window != null && window.Visible; }
+        }
+
         public static Primitive Title
         {
             set { Window.Text = value; }
@@ -250,7 +255,7 @@ namespace Microsoft.SmallBasic.Library
             /// </summary>
             public static void EndProgram()
             {
-                if (GraphicsWindow.Window.Visible)
+                if (GraphicsWindow.Shown)
                 {
                     Application.Run(GraphicsWindow.Window);
                 }
